@@ -23,7 +23,7 @@ namespace MonoMod.RuntimeDetour.HookGen
         {
             public readonly List<Delegate> Hooks = new List<Delegate>();
             public readonly List<ILContext.Manipulator> Manipulators = new List<ILContext.Manipulator>();
-            public DynamicMethod StaticCtorCopy;
+            public MethodInfo StaticCtorCopy;
             public Func<object[], object> Chain;
         }
 
@@ -45,19 +45,19 @@ namespace MonoMod.RuntimeDetour.HookGen
             {
                 if (!endpoints.TryGetValue(method, out var endpoint))
                     endpoints[method] = endpoint = new Endpoint();
-                if (method.IsConstructor && method.IsStatic && endpoint.StaticCtorCopy == null)
-                {
-                    // A static constructor cannot be run again from inside itself, so orig runs a copy of its body.
-                    endpoint.StaticCtorCopy = new DynamicMethod("cctor", typeof(void), Type.EmptyTypes, method.DeclaringType, true);
-                    endpoint.StaticCtorCopy.GetILGenerator().Emit(OpCodes.Ret);
-                    Harmony.ReversePatch(method, new HarmonyMethod(endpoint.StaticCtorCopy));
-                }
                 change(endpoint);
+                var transpiler = endpoint.Manipulators.Count == 0 ? null : new HarmonyMethod(typeof(HookEndpointManager), nameof(Transpiler));
+                if (method is ConstructorInfo && method.IsStatic)
+                {
+                    // A static constructor cannot be run again from inside itself, so orig runs a copy of its (edited) body.
+                    var stub = new DynamicMethod("cctor", typeof(void), Type.EmptyTypes, method.DeclaringType, true);
+                    stub.GetILGenerator().Emit(OpCodes.Ret);
+                    endpoint.StaticCtorCopy = Harmony.ReversePatch(method, new HarmonyMethod(stub), transpiler?.method);
+                }
                 harmony.Unpatch(method, HarmonyPatchType.All, harmony.Id);
                 endpoint.Chain = BuildChain(method, endpoint);
                 var returns = method is MethodInfo info && info.ReturnType != typeof(void);
                 var prefix = endpoint.Hooks.Count == 0 ? null : new HarmonyMethod(typeof(HookEndpointManager), returns ? nameof(PrefixWithResult) : nameof(Prefix));
-                var transpiler = endpoint.Manipulators.Count == 0 ? null : new HarmonyMethod(typeof(HookEndpointManager), nameof(Transpiler));
                 if (prefix != null || transpiler != null)
                     harmony.Patch(method, prefix: prefix, transpiler: transpiler);
             }
