@@ -93,8 +93,8 @@ namespace MonoMod.RuntimeDetour.HookGen
             var parameters = invoke.GetParameters().Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
             Expression body = Expression.Invoke(Expression.Constant(target),
                 Expression.NewArrayInit(typeof(object), parameters.Select(p => Expression.Convert(p, typeof(object)))));
-            if (invoke.ReturnType != typeof(object))
-                body = invoke.ReturnType == typeof(void) ? (Expression)body : Expression.Convert(body, invoke.ReturnType);
+            if (invoke.ReturnType != typeof(void))
+                body = Expression.Convert(body, invoke.ReturnType);
             return Expression.Lambda(type, body, parameters).Compile();
         }
 
