@@ -22,14 +22,14 @@ namespace BepInEx.Logging
 
     public class ManualLogSource
     {
-        public string SourceName { get; }
+        readonly string sourceName;
 
-        public ManualLogSource(string sourceName) { SourceName = sourceName; }
+        public ManualLogSource(string sourceName) { this.sourceName = sourceName; }
 
         public void LogInfo(object data) => Write("Info", data);
         public void LogWarning(object data) => Write("Warning", data);
         public void LogError(object data) => Write("Error", data);
 
-        void Write(string level, object data) => Console.WriteLine($"[{level,-7}:{SourceName}] {data}");
+        void Write(string level, object data) => Console.WriteLine($"[{level,-7}:{sourceName}] {data}");
     }
 }
