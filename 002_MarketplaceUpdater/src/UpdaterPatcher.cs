@@ -16,6 +16,10 @@ namespace MarketplaceUpdater
         private const string MOD_DLL_NAME = "evrovel.Marketplace.dll";
         private const string PENDING_DLL_NAME = "evrovel.Marketplace.pending.dll";
 
+        // The MARKETPLACE_DOWNLOAD_URL environment variable, when set, points the download elsewhere.
+        private static string DownloadUrl =>
+            Environment.GetEnvironmentVariable("MARKETPLACE_DOWNLOAD_URL") is string url && url.Length > 0 ? url : DOWNLOAD_URL;
+
         private static readonly ManualLogSource Log = Logger.CreateLogSource("evrovel.Marketplace.Updater");
 
         public static IEnumerable<string> TargetDLLs => new string[] { };
@@ -136,7 +140,7 @@ namespace MarketplaceUpdater
                     else
                     {
                         Log.LogWarning("Embedded resource not found, trying HTTP download as fallback");
-                        bool downloaded = TryDownload(DOWNLOAD_URL, modDllPath);
+                        bool downloaded = TryDownload(DownloadUrl, modDllPath);
                         if (downloaded)
                         {
                             FileInfo fi = new FileInfo(modDllPath);
@@ -145,7 +149,7 @@ namespace MarketplaceUpdater
                         else
                         {
                             Log.LogError("All bootstrap methods failed — mod will not load this session");
-                            Log.LogError($"Download manually from {DOWNLOAD_URL} and place at: {modDllPath}");
+                            Log.LogError($"Download manually from {DownloadUrl} and place at: {modDllPath}");
                         }
                     }
                 }
