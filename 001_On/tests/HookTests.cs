@@ -120,6 +120,20 @@ public class OnHookTests
         Assert.Equal(new[] { "Skipped" }, cb.Commands);
         Assert.Equal(0, arrows.columnCount);
     }
+
+    [Fact]
+    public void AHookThatRemovesItselfBeforeOrigLeavesLaterHooksRunning()
+    {
+        OnViews.hook_GetName once = null;
+        once = (orig, self) => { OnViews.GetName -= once; return orig(self) + " (once)"; };
+        OnViews.hook_GetCameraEvent later = (orig, self) => CameraEvent.AfterImageEffects;
+        OnViews.GetName += once;
+        var view = new DebugViews();
+        Assert.Equal("Builtin Debug Views (once)", view.GetName());
+        OnViews.GetCameraEvent += later;
+        try { Assert.Equal(CameraEvent.AfterImageEffects, view.GetCameraEvent()); }
+        finally { OnViews.GetCameraEvent -= later; }
+    }
 }
 
 public class ILHookTests
@@ -156,6 +170,25 @@ public class ILHookTests
             OnViews.GetCameraFlags -= hook;
             ILViews.GetCameraFlags -= edit;
         }
+    }
+
+    [Fact]
+    public void ACursorLoopVisitsEachMatchOnce()
+    {
+        // PopulateCommandBuffer's body loads its argument twice: ldarg.0, ldarg.1, call DepthPass.
+        int visits = 0;
+        ILContext.Manipulator edit = il =>
+        {
+            var c = new ILCursor(il);
+            while (c.TryGotoNext(i => i.opcode == OpCodes.Ldarg_0 || i.opcode == OpCodes.Ldarg_1) && ++visits < 10)
+                c.Emit(OpCodes.Nop);
+        };
+        ILViews.PopulateCommandBuffer += edit;
+        var cb = new CommandBuffer();
+        try { new DebugViews().PopulateCommandBuffer(cb); }
+        finally { ILViews.PopulateCommandBuffer -= edit; }
+        Assert.Equal(2, visits);
+        Assert.Equal(new[] { "Depth" }, cb.Commands);
     }
 
     [Fact]

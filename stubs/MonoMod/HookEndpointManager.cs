@@ -83,7 +83,9 @@ namespace MonoMod.RuntimeDetour.HookGen
             passThrough = true;
             var self = method.IsStatic ? null : args[0];
             var rest = method.IsStatic ? args : args.Skip(1).ToArray();
-            return method.Invoke(self, BindingFlags.DoNotWrapExceptions, null, rest, null);
+            // The prefix clears the flag; so does this, for a method whose hooks were all removed meanwhile.
+            try { return method.Invoke(self, BindingFlags.DoNotWrapExceptions, null, rest, null); }
+            finally { passThrough = false; }
         }
 
         // A delegate of the given type that hands its arguments as an array to target.

@@ -30,15 +30,19 @@ namespace MonoMod.Cil
         public int Index { get; set; }
         public CodeInstruction Next => Index < Context.Instrs.Count ? Context.Instrs[Index] : null;
 
+        CodeInstruction lastFound;
+
         public ILCursor(ILContext context) => Context = context;
 
-        // Moves to the next instruction at or after the cursor that matches; false and no move when none does.
+        // Moves to the next instruction at or after the cursor that matches, past the one it found last;
+        // false and no move when none does.
         public bool TryGotoNext(Func<CodeInstruction, bool> predicate)
         {
-            var found = Context.Instrs.FindIndex(Index, predicate.Invoke);
+            var found = Context.Instrs.FindIndex(Next != null && Next == lastFound ? Index + 1 : Index, predicate.Invoke);
             if (found < 0)
                 return false;
             Index = found;
+            lastFound = Next;
             return true;
         }
 
