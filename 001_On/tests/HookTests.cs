@@ -192,6 +192,27 @@ public class ILHookTests
     }
 
     [Fact]
+    public void AManipulatorThatThrowsIsNotKeptAndTheHooksBeforeItStay()
+    {
+        OnViews.hook_GetName hook = (orig, self) => orig(self) + " (hooked)";
+        OnViews.hook_GetName later = (orig, self) => orig(self) + " (later)";
+        ILContext.Manipulator failing = il => throw new System.InvalidOperationException("no such instruction");
+        OnViews.GetName += hook;
+        try
+        {
+            Assert.ThrowsAny<System.Exception>(() => ILViews.GetName += failing);
+            Assert.Equal("Builtin Debug Views (hooked)", new DebugViews().GetName());
+            OnViews.GetName += later;
+            Assert.Equal("Builtin Debug Views (hooked) (later)", new DebugViews().GetName());
+        }
+        finally
+        {
+            OnViews.GetName -= later;
+            OnViews.GetName -= hook;
+        }
+    }
+
+    [Fact]
     public void ILHookEditsAConstructor()
     {
         var edit = Replace(OpCodes.Ldc_I4_M1, OpCodes.Ldc_I4_7);

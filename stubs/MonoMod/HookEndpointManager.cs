@@ -45,21 +45,37 @@ namespace MonoMod.RuntimeDetour.HookGen
             {
                 if (!endpoints.TryGetValue(method, out var endpoint))
                     endpoints[method] = endpoint = new Endpoint();
-                change(endpoint);
-                var transpiler = endpoint.Manipulators.Count == 0 ? null : new HarmonyMethod(typeof(HookEndpointManager), nameof(Transpiler));
-                if (method is ConstructorInfo && method.IsStatic)
+                var hooks = endpoint.Hooks.ToList();
+                var manipulators = endpoint.Manipulators.ToList();
+                change?.Invoke(endpoint);
+                try
                 {
-                    // A static constructor cannot be run again from inside itself, so orig runs a copy of its (edited) body.
-                    var stub = new DynamicMethod("cctor", typeof(void), Type.EmptyTypes, method.DeclaringType, true);
-                    stub.GetILGenerator().Emit(OpCodes.Ret);
-                    endpoint.StaticCtorCopy = Harmony.ReversePatch(method, new HarmonyMethod(stub), transpiler?.method);
+                    var transpiler = endpoint.Manipulators.Count == 0 ? null : new HarmonyMethod(typeof(HookEndpointManager), nameof(Transpiler));
+                    if (method is ConstructorInfo && method.IsStatic)
+                    {
+                        // A static constructor cannot be run again from inside itself, so orig runs a copy of its (edited) body.
+                        var stub = new DynamicMethod("cctor", typeof(void), Type.EmptyTypes, method.DeclaringType, true);
+                        stub.GetILGenerator().Emit(OpCodes.Ret);
+                        endpoint.StaticCtorCopy = Harmony.ReversePatch(method, new HarmonyMethod(stub), transpiler?.method);
+                    }
+                    harmony.Unpatch(method, HarmonyPatchType.All, harmony.Id);
+                    endpoint.Chain = BuildChain(method, endpoint);
+                    var returns = method is MethodInfo info && info.ReturnType != typeof(void);
+                    var prefix = endpoint.Hooks.Count == 0 ? null : new HarmonyMethod(typeof(HookEndpointManager), returns ? nameof(PrefixWithResult) : nameof(Prefix));
+                    if (prefix != null || transpiler != null)
+                        harmony.Patch(method, prefix: prefix, transpiler: transpiler);
                 }
-                harmony.Unpatch(method, HarmonyPatchType.All, harmony.Id);
-                endpoint.Chain = BuildChain(method, endpoint);
-                var returns = method is MethodInfo info && info.ReturnType != typeof(void);
-                var prefix = endpoint.Hooks.Count == 0 ? null : new HarmonyMethod(typeof(HookEndpointManager), returns ? nameof(PrefixWithResult) : nameof(Prefix));
-                if (prefix != null || transpiler != null)
-                    harmony.Patch(method, prefix: prefix, transpiler: transpiler);
+                catch when (change != null)
+                {
+                    // A change that cannot be applied (a manipulator that throws) is undone, and the hooks
+                    // and edits from before it are applied again.
+                    endpoint.Hooks.Clear();
+                    endpoint.Hooks.AddRange(hooks);
+                    endpoint.Manipulators.Clear();
+                    endpoint.Manipulators.AddRange(manipulators);
+                    Change(method, null);
+                    throw;
+                }
             }
         }
 
