@@ -11,7 +11,6 @@ using System;
 using MMHOOK_CS = MonoMod.RuntimeDetour.HookGen.HookEndpointManager;
 using MonoMod.Cil;
 using bindflags = System.Reflection.BindingFlags;
-using ministrings = System.StringComparison;
 using UnityEngine.PostProcessing;
 using UnityEngine.Rendering;
 

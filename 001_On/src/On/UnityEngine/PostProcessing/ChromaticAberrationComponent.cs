@@ -7,14 +7,11 @@
  */
 using System;
 using System.Collections.Generic;
-using MMILCURSOR=MonoMod.Cil.ILCursor;
-using MMILCONTEXT=MonoMod.Cil.ILContext;
 using MonoMod.RuntimeDetour;
 using MonoMod.RuntimeDetour.HookGen;
 using MMHOOK_CS=MonoMod.RuntimeDetour.HookGen.HookEndpointManager;
 using MonoMod.Cil;
 using bindflags = System.Reflection.BindingFlags;
-using ministrings = System.StringComparison;
 using UnityEngine.PostProcessing;
 using System.ComponentModel;
 
