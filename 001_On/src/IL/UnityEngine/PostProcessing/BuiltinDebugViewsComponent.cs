@@ -8,9 +8,9 @@
  * the reflection lookup.
  */
 using System;
-using MMHOOK_CS = MonoMod.RuntimeDetour.HookGen.HookEndpointManager;
+using MonoMod.RuntimeDetour.HookGen;
 using MonoMod.Cil;
-using bindflags = System.Reflection.BindingFlags;
+using System.Reflection;
 using UnityEngine.PostProcessing;
 using UnityEngine.Rendering;
 
@@ -32,23 +32,23 @@ namespace IL.UnityEngine.PostProcessing
         {
             // The attached manipulator is given an ILContext over the method body and can move an
             // ILCursor through it to insert, remove or rewrite instructions.
-            add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_GetCameraFlags>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraFlags", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
+            add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_GetCameraFlags>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraFlags", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
             // Removal repeats the same lookup so it resolves the same MethodBase as the add. It
             // must be given the same delegate instance that was added for the edit to be found and
             // undone.
-            remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_GetCameraFlags>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraFlags", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
+            remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_GetCameraFlags>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraFlags", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
         }
 
         public static event ILContext.Manipulator GetCameraEvent
         {
-            add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_GetCameraEvent>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraEvent", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
-            remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_GetCameraEvent>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraEvent", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
+            add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_GetCameraEvent>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraEvent", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
+            remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_GetCameraEvent>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraEvent", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
         }
 
         public static event ILContext.Manipulator GetName
         {
-            add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_GetName>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetName", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
-            remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_GetName>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetName", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
+            add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_GetName>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetName", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
+            remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_GetName>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetName", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
         }
 
         /// <summary>
@@ -57,8 +57,8 @@ namespace IL.UnityEngine.PostProcessing
         /// </summary>
         public static event ILContext.Manipulator PopulateCommandBuffer
         {
-            add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_PopulateCommandBuffer>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PopulateCommandBuffer", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
-            remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_PopulateCommandBuffer>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PopulateCommandBuffer", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
+            add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_PopulateCommandBuffer>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PopulateCommandBuffer", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
+            remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_PopulateCommandBuffer>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PopulateCommandBuffer", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
         }
 
         /// <summary>
@@ -67,20 +67,20 @@ namespace IL.UnityEngine.PostProcessing
         /// </summary>
         public static event ILContext.Manipulator DepthPass
         {
-            add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_DepthPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthPass", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
-            remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_DepthPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthPass", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
+            add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_DepthPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthPass", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
+            remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_DepthPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthPass", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
         }
 
         public static event ILContext.Manipulator DepthNormalsPass
         {
-            add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_DepthNormalsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthNormalsPass", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
-            remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_DepthNormalsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthNormalsPass", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
+            add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_DepthNormalsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthNormalsPass", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
+            remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_DepthNormalsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthNormalsPass", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
         }
 
         public static event ILContext.Manipulator MotionVectorsPass
         {
-            add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_MotionVectorsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("MotionVectorsPass", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
-            remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_MotionVectorsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("MotionVectorsPass", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
+            add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_MotionVectorsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("MotionVectorsPass", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
+            remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_MotionVectorsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("MotionVectorsPass", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[] { typeof(global::UnityEngine.Rendering.CommandBuffer) }, null), value);
         }
 
         /// <summary>
@@ -89,8 +89,8 @@ namespace IL.UnityEngine.PostProcessing
         /// </summary>
         public static event ILContext.Manipulator PrepareArrows
         {
-            add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_PrepareArrows>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PrepareArrows", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
-            remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_PrepareArrows>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PrepareArrows", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
+            add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_PrepareArrows>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PrepareArrows", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
+            remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_PrepareArrows>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PrepareArrows", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
         }
 
         /// <summary>
@@ -98,8 +98,8 @@ namespace IL.UnityEngine.PostProcessing
         /// </summary>
         public static event ILContext.Manipulator OnDisable
         {
-            add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("OnDisable", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
-            remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("OnDisable", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
+            add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("OnDisable", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
+            remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("OnDisable", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
         }
 
         /// <summary>
@@ -109,8 +109,8 @@ namespace IL.UnityEngine.PostProcessing
         /// </summary>
         public static event ILContext.Manipulator ctor
         {
-            add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetConstructor(bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
-            remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetConstructor(bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
+            add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetConstructor(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
+            remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetConstructor(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
         }
 
         /// <summary>
@@ -127,8 +127,8 @@ namespace IL.UnityEngine.PostProcessing
             {
                 // The cast only widens the ConstructorInfo from TypeInitializer to MethodBase,
                 // which is the parameter type Modify takes.
-                add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms.hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms).TypeInitializer, value);
-                remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms.hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms).TypeInitializer, value);
+                add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms.hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms).TypeInitializer, value);
+                remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms.hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms).TypeInitializer, value);
             }
         }
 
@@ -144,8 +144,8 @@ namespace IL.UnityEngine.PostProcessing
             /// </summary>
             public static event ILContext.Manipulator BuildMesh
             {
-                add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray.hook_BuildMesh>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("BuildMesh", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{typeof(int),typeof(int)}, null), value);
-                remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray.hook_BuildMesh>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("BuildMesh", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{typeof(int),typeof(int)}, null), value);
+                add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray.hook_BuildMesh>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("BuildMesh", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{typeof(int),typeof(int)}, null), value);
+                remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray.hook_BuildMesh>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("BuildMesh", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{typeof(int),typeof(int)}, null), value);
             }
 
             /// <summary>
@@ -154,8 +154,8 @@ namespace IL.UnityEngine.PostProcessing
             /// </summary>
             public static event ILContext.Manipulator Release
             {
-                add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray.hook_Release>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("Release", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
-                remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray.hook_Release>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("Release", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
+                add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray.hook_Release>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("Release", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
+                remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray.hook_Release>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("Release", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
             }
 
             /// <summary>
@@ -164,8 +164,8 @@ namespace IL.UnityEngine.PostProcessing
             /// </summary>
             public static event ILContext.Manipulator ctor
             {
-                add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray.hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetConstructor(bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
-                remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray.hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetConstructor(bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
+                add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray.hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetConstructor(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
+                remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray.hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetConstructor(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
             }
         }
     }

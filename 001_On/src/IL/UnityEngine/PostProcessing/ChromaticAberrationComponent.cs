@@ -5,9 +5,9 @@
  * and manipulator to Modify or Unmodify, naming that hook delegate as the generic argument.
  */
 using System;
-using MMHOOK_CS = MonoMod.RuntimeDetour.HookGen.HookEndpointManager;
+using MonoMod.RuntimeDetour.HookGen;
 using MonoMod.Cil;
-using bindflags = System.Reflection.BindingFlags;
+using System.Reflection;
 using UnityEngine.PostProcessing;
 
 namespace IL.UnityEngine.PostProcessing
@@ -21,8 +21,8 @@ namespace IL.UnityEngine.PostProcessing
         /// </summary>
         public static event ILContext.Manipulator OnDisable
         {
-            add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("OnDisable", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
-            remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("OnDisable", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
+            add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("OnDisable", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
+            remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("OnDisable", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
         }
 
         /// <summary>
@@ -31,8 +31,8 @@ namespace IL.UnityEngine.PostProcessing
         /// </summary>
         public static event ILContext.Manipulator Prepare
         {
-            add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.hook_Prepare>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("Prepare", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[] { typeof(global::UnityEngine.Material) }, null), value);
-            remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.hook_Prepare>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("Prepare", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[] { typeof(global::UnityEngine.Material) }, null), value);
+            add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.hook_Prepare>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("Prepare", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[] { typeof(global::UnityEngine.Material) }, null), value);
+            remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.hook_Prepare>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("Prepare", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[] { typeof(global::UnityEngine.Material) }, null), value);
         }
 
         /// <summary>
@@ -41,8 +41,8 @@ namespace IL.UnityEngine.PostProcessing
         /// </summary>
         public static event ILContext.Manipulator ctor
         {
-            add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.hook_ctor>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetConstructor(bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
-            remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.hook_ctor>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetConstructor(bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[0], null), value);
+            add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.hook_ctor>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetConstructor(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
+            remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.hook_ctor>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetConstructor(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null), value);
         }
 
         public static class Uniforms
@@ -53,8 +53,8 @@ namespace IL.UnityEngine.PostProcessing
             /// </summary>
             public static event ILContext.Manipulator cctor
             {
-                add => MMHOOK_CS.Modify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms.hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
-                remove => MMHOOK_CS.Unmodify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms.hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
+                add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms.hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
+                remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms.hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
             }
         }
     }

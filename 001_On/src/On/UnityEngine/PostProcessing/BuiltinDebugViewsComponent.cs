@@ -10,9 +10,8 @@ using System;
 using System.Collections.Generic;
 using MonoMod.RuntimeDetour;
 using MonoMod.RuntimeDetour.HookGen;
-using MMHOOK_CS=MonoMod.RuntimeDetour.HookGen.HookEndpointManager;
 using MonoMod.Cil;
-using bindflags = System.Reflection.BindingFlags;
+using System.Reflection;
 using UnityEngine.PostProcessing;
 using System.ComponentModel;
 
@@ -30,8 +29,8 @@ namespace On.UnityEngine.PostProcessing
         public delegate global::UnityEngine.DepthTextureMode hook_GetCameraFlags(orig_GetCameraFlags orig, global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent self);
         public static event hook_GetCameraFlags GetCameraFlags
         {
-            add => MMHOOK_CS.Add<hook_GetCameraFlags>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraFlags", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
-            remove => MMHOOK_CS.Remove<hook_GetCameraFlags>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraFlags", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
+            add => HookEndpointManager.Add<hook_GetCameraFlags>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraFlags", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
+            remove => HookEndpointManager.Remove<hook_GetCameraFlags>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraFlags", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -40,8 +39,8 @@ namespace On.UnityEngine.PostProcessing
         public delegate global::UnityEngine.Rendering.CameraEvent hook_GetCameraEvent(orig_GetCameraEvent orig, global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent self);
         public static event hook_GetCameraEvent GetCameraEvent
         {
-            add => MMHOOK_CS.Add<hook_GetCameraEvent>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraEvent", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
-            remove => MMHOOK_CS.Remove<hook_GetCameraEvent>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraEvent", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
+            add => HookEndpointManager.Add<hook_GetCameraEvent>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraEvent", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
+            remove => HookEndpointManager.Remove<hook_GetCameraEvent>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetCameraEvent", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -50,8 +49,8 @@ namespace On.UnityEngine.PostProcessing
         public delegate string hook_GetName(orig_GetName orig, global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent self);
         public static event hook_GetName GetName
         {
-            add => MMHOOK_CS.Add<hook_GetName>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetName", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
-            remove => MMHOOK_CS.Remove<hook_GetName>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetName", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
+            add => HookEndpointManager.Add<hook_GetName>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetName", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
+            remove => HookEndpointManager.Remove<hook_GetName>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("GetName", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
         }
 
         /// <summary>
@@ -64,8 +63,8 @@ namespace On.UnityEngine.PostProcessing
         public delegate void hook_PopulateCommandBuffer(orig_PopulateCommandBuffer orig, global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent self, global::UnityEngine.Rendering.CommandBuffer cb);
         public static event hook_PopulateCommandBuffer PopulateCommandBuffer
         {
-            add => MMHOOK_CS.Add<hook_PopulateCommandBuffer>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PopulateCommandBuffer", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
-            remove => MMHOOK_CS.Remove<hook_PopulateCommandBuffer>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PopulateCommandBuffer", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
+            add => HookEndpointManager.Add<hook_PopulateCommandBuffer>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PopulateCommandBuffer", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
+            remove => HookEndpointManager.Remove<hook_PopulateCommandBuffer>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PopulateCommandBuffer", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -74,8 +73,8 @@ namespace On.UnityEngine.PostProcessing
         public delegate void hook_DepthPass(orig_DepthPass orig, global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent self, global::UnityEngine.Rendering.CommandBuffer cb);
         public static event hook_DepthPass DepthPass
         {
-            add => MMHOOK_CS.Add<hook_DepthPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthPass", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
-            remove => MMHOOK_CS.Remove<hook_DepthPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthPass", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
+            add => HookEndpointManager.Add<hook_DepthPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthPass", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
+            remove => HookEndpointManager.Remove<hook_DepthPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthPass", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -84,8 +83,8 @@ namespace On.UnityEngine.PostProcessing
         public delegate void hook_DepthNormalsPass(orig_DepthNormalsPass orig, global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent self, global::UnityEngine.Rendering.CommandBuffer cb);
         public static event hook_DepthNormalsPass DepthNormalsPass
         {
-            add => MMHOOK_CS.Add<hook_DepthNormalsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthNormalsPass", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
-            remove => MMHOOK_CS.Remove<hook_DepthNormalsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthNormalsPass", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
+            add => HookEndpointManager.Add<hook_DepthNormalsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthNormalsPass", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
+            remove => HookEndpointManager.Remove<hook_DepthNormalsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("DepthNormalsPass", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -94,8 +93,8 @@ namespace On.UnityEngine.PostProcessing
         public delegate void hook_MotionVectorsPass(orig_MotionVectorsPass orig, global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent self, global::UnityEngine.Rendering.CommandBuffer cb);
         public static event hook_MotionVectorsPass MotionVectorsPass
         {
-            add => MMHOOK_CS.Add<hook_MotionVectorsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("MotionVectorsPass", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
-            remove => MMHOOK_CS.Remove<hook_MotionVectorsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("MotionVectorsPass", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
+            add => HookEndpointManager.Add<hook_MotionVectorsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("MotionVectorsPass", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
+            remove => HookEndpointManager.Remove<hook_MotionVectorsPass>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("MotionVectorsPass", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{typeof(global::UnityEngine.Rendering.CommandBuffer)}, null), value);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -104,8 +103,8 @@ namespace On.UnityEngine.PostProcessing
         public delegate void hook_PrepareArrows(orig_PrepareArrows orig, global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent self);
         public static event hook_PrepareArrows PrepareArrows
         {
-            add => MMHOOK_CS.Add<hook_PrepareArrows>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PrepareArrows", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
-            remove => MMHOOK_CS.Remove<hook_PrepareArrows>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PrepareArrows", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
+            add => HookEndpointManager.Add<hook_PrepareArrows>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PrepareArrows", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
+            remove => HookEndpointManager.Remove<hook_PrepareArrows>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("PrepareArrows", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -114,8 +113,8 @@ namespace On.UnityEngine.PostProcessing
         public delegate void hook_OnDisable(orig_OnDisable orig, global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent self);
         public static event hook_OnDisable OnDisable
         {
-            add => MMHOOK_CS.Add<hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("OnDisable", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
-            remove => MMHOOK_CS.Remove<hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("OnDisable", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
+            add => HookEndpointManager.Add<hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("OnDisable", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
+            remove => HookEndpointManager.Remove<hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetMethod("OnDisable", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
         }
 
         /// <summary>
@@ -128,8 +127,8 @@ namespace On.UnityEngine.PostProcessing
         public delegate void hook_ctor(orig_ctor orig, global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent self);
         public static event hook_ctor ctor
         {
-            add => MMHOOK_CS.Add<hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetConstructor(bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
-            remove => MMHOOK_CS.Remove<hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetConstructor(bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
+            add => HookEndpointManager.Add<hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetConstructor(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
+            remove => HookEndpointManager.Remove<hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent).GetConstructor(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
         }
 
         public static class Uniforms
@@ -144,8 +143,8 @@ namespace On.UnityEngine.PostProcessing
             /// </summary>
             public static event hook_cctor cctor
             {
-                add => MMHOOK_CS.Add<hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms).TypeInitializer, value);
-                remove => MMHOOK_CS.Remove<hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms).TypeInitializer, value);
+                add => HookEndpointManager.Add<hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms).TypeInitializer, value);
+                remove => HookEndpointManager.Remove<hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms).TypeInitializer, value);
             }
         }
 
@@ -157,8 +156,8 @@ namespace On.UnityEngine.PostProcessing
             public delegate void hook_BuildMesh(orig_BuildMesh orig, global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray self, int columns, int rows);
             public static event hook_BuildMesh BuildMesh
             {
-                add => MMHOOK_CS.Add<hook_BuildMesh>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("BuildMesh", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{typeof(int),typeof(int)}, null), value);
-                remove => MMHOOK_CS.Remove<hook_BuildMesh>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("BuildMesh", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{typeof(int),typeof(int)}, null), value);
+                add => HookEndpointManager.Add<hook_BuildMesh>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("BuildMesh", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{typeof(int),typeof(int)}, null), value);
+                remove => HookEndpointManager.Remove<hook_BuildMesh>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("BuildMesh", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{typeof(int),typeof(int)}, null), value);
             }
 
             [EditorBrowsable(EditorBrowsableState.Never)]
@@ -167,8 +166,8 @@ namespace On.UnityEngine.PostProcessing
             public delegate void hook_Release(orig_Release orig, global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray self);
             public static event hook_Release Release
             {
-                add => MMHOOK_CS.Add<hook_Release>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("Release", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
-                remove => MMHOOK_CS.Remove<hook_Release>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("Release", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
+                add => HookEndpointManager.Add<hook_Release>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("Release", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
+                remove => HookEndpointManager.Remove<hook_Release>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetMethod("Release", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
             }
 
             [EditorBrowsable(EditorBrowsableState.Never)]
@@ -177,8 +176,8 @@ namespace On.UnityEngine.PostProcessing
             public delegate void hook_ctor(orig_ctor orig, global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray self);
             public static event hook_ctor ctor
             {
-                add => MMHOOK_CS.Add<hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetConstructor(bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
-                remove => MMHOOK_CS.Remove<hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetConstructor(bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
+                add => HookEndpointManager.Add<hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetConstructor(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
+                remove => HookEndpointManager.Remove<hook_ctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.ArrowArray).GetConstructor(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
             }
         }
     }

@@ -9,9 +9,8 @@ using System;
 using System.Collections.Generic;
 using MonoMod.RuntimeDetour;
 using MonoMod.RuntimeDetour.HookGen;
-using MMHOOK_CS=MonoMod.RuntimeDetour.HookGen.HookEndpointManager;
 using MonoMod.Cil;
-using bindflags = System.Reflection.BindingFlags;
+using System.Reflection;
 using UnityEngine.PostProcessing;
 using System.ComponentModel;
 
@@ -37,8 +36,8 @@ namespace On.UnityEngine.PostProcessing
         /// </summary>
         public static event hook_OnDisable OnDisable
         {
-            add => MMHOOK_CS.Add<hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("OnDisable", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
-            remove => MMHOOK_CS.Remove<hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("OnDisable", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
+            add => HookEndpointManager.Add<hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("OnDisable", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
+            remove => HookEndpointManager.Remove<hook_OnDisable>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("OnDisable", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
         }
 
         /// <summary>
@@ -51,8 +50,8 @@ namespace On.UnityEngine.PostProcessing
         public delegate void hook_Prepare(orig_Prepare orig, global::UnityEngine.PostProcessing.ChromaticAberrationComponent self, global::UnityEngine.Material uberMaterial);
         public static event hook_Prepare Prepare
         {
-            add => MMHOOK_CS.Add<hook_Prepare>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("Prepare", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{typeof(global::UnityEngine.Material)}, null), value);
-            remove => MMHOOK_CS.Remove<hook_Prepare>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("Prepare", bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{typeof(global::UnityEngine.Material)}, null), value);
+            add => HookEndpointManager.Add<hook_Prepare>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("Prepare", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{typeof(global::UnityEngine.Material)}, null), value);
+            remove => HookEndpointManager.Remove<hook_Prepare>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetMethod("Prepare", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{typeof(global::UnityEngine.Material)}, null), value);
         }
 
         /// <summary>
@@ -65,8 +64,8 @@ namespace On.UnityEngine.PostProcessing
         public delegate void hook_ctor(orig_ctor orig, global::UnityEngine.PostProcessing.ChromaticAberrationComponent self);
         public static event hook_ctor ctor
         {
-            add => MMHOOK_CS.Add<hook_ctor>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetConstructor(bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
-            remove => MMHOOK_CS.Remove<hook_ctor>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetConstructor(bindflags.NonPublic | bindflags.Public | bindflags.Instance, null, new Type[]{}, null), value);
+            add => HookEndpointManager.Add<hook_ctor>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetConstructor(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
+            remove => HookEndpointManager.Remove<hook_ctor>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent).GetConstructor(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[]{}, null), value);
         }
 
         public static class Uniforms
@@ -81,8 +80,8 @@ namespace On.UnityEngine.PostProcessing
             /// </summary>
             public static event hook_cctor cctor
             {
-                add => MMHOOK_CS.Add<hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
-                remove => MMHOOK_CS.Remove<hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
+                add => HookEndpointManager.Add<hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
+                remove => HookEndpointManager.Remove<hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
             }
         }
     }
