@@ -125,10 +125,8 @@ namespace IL.UnityEngine.PostProcessing
             /// </summary>
             public static event ILContext.Manipulator cctor
             {
-                // The cast only widens the ConstructorInfo from TypeInitializer to MethodBase,
-                // which is the parameter type Modify takes.
-                add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms.hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms).TypeInitializer, value);
-                remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms.hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms).TypeInitializer, value);
+                add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms.hook_cctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms).TypeInitializer, value);
+                remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms.hook_cctor>(typeof(global::UnityEngine.PostProcessing.BuiltinDebugViewsComponent.Uniforms).TypeInitializer, value);
             }
         }
 

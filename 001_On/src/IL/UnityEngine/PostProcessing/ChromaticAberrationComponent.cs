@@ -53,8 +53,8 @@ namespace IL.UnityEngine.PostProcessing
             /// </summary>
             public static event ILContext.Manipulator cctor
             {
-                add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms.hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
-                remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms.hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
+                add => HookEndpointManager.Modify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms.hook_cctor>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
+                remove => HookEndpointManager.Unmodify<On.UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms.hook_cctor>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
             }
         }
     }

@@ -80,8 +80,8 @@ namespace On.UnityEngine.PostProcessing
             /// </summary>
             public static event hook_cctor cctor
             {
-                add => HookEndpointManager.Add<hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
-                remove => HookEndpointManager.Remove<hook_cctor>((System.Reflection.MethodBase)typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
+                add => HookEndpointManager.Add<hook_cctor>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
+                remove => HookEndpointManager.Remove<hook_cctor>(typeof(global::UnityEngine.PostProcessing.ChromaticAberrationComponent.Uniforms).TypeInitializer, value);
             }
         }
     }
