@@ -24,7 +24,7 @@ namespace MarketplaceUpdater
 
         public static IEnumerable<string> TargetDLLs => new string[] { };
 
-        public static void Patch(AssemblyDefinition e) { }
+        public static void Patch(AssemblyDefinition assembly) { }
 
         public static void Initialize()
         {
@@ -131,8 +131,7 @@ namespace MarketplaceUpdater
                 if (!File.Exists(modDllPath))
                 {
                     Log.LogWarning($"evrovel.Marketplace.dll not found at {modDllPath}, attempting bootstrap...");
-                    bool extracted = TryExtractEmbedded(modDllPath);
-                    if (extracted)
+                    if (TryExtractEmbedded(modDllPath))
                     {
                         FileInfo fi = new FileInfo(modDllPath);
                         Log.LogInfo($"Bootstrap via embedded resource succeeded ({fi.Length / 1024} KB). DLLSync will update to latest on server connect.");
@@ -140,8 +139,7 @@ namespace MarketplaceUpdater
                     else
                     {
                         Log.LogWarning("Embedded resource not found, trying HTTP download as fallback");
-                        bool downloaded = TryDownload(DownloadUrl, modDllPath);
-                        if (downloaded)
+                        if (TryDownload(DownloadUrl, modDllPath))
                         {
                             FileInfo fi = new FileInfo(modDllPath);
                             Log.LogInfo($"HTTP bootstrap succeeded ({fi.Length / 1024} KB)");
